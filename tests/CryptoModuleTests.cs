@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using Xunit;
 
 namespace KeyKeeper.Tests

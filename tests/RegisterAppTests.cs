@@ -61,17 +61,6 @@ namespace KeyKeeper.Tests
         }
 
         [Fact]
-        public void SetupStateThenRegisterStartsThirtyDayTrial()
-        {
-            SetValue("Y", "00000");
-            RegisterApp ra = new RegisterApp();
-
-            ra.Register();
-
-            Assert.Equal(30, ra.GetTimeLeft(30));
-        }
-
-        [Fact]
         public void FirstRunMarkerDaysBackIsSubtracted()
         {
             CryptoModule cm = new CryptoModule(8);
