@@ -178,6 +178,11 @@ public class CryptoModule
         bool IsValid = false;
         string TestS="";
 
+        if (iLength < 4)
+        {
+            throw new ArgumentOutOfRangeException("iLength");
+        }
+
         while (!IsValid)
         {
             TestS = GetRandString(iLength);
