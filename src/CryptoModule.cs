@@ -123,9 +123,9 @@ public class CryptoModule
         
         string specificCharSet = aspecString[index];
         
-        int pwLength = specificCharSet.Length;
+        int charSetLength = specificCharSet.Length;
 
-        int index2 = rand.Next(0, pwLength);
+        int index2 = rand.Next(0, charSetLength);
                 
         return specificCharSet[index2];
 
